@@ -1,0 +1,7 @@
+namespace DomainModel.Launcher.Acesso
+{
+    public interface IAppRepository
+    {
+        App FindAppByPanel(string panel);
+    }
+}

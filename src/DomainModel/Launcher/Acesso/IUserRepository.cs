@@ -1,0 +1,7 @@
+namespace DomainModel.Launcher.Acesso
+{
+    public interface IUserRepository
+    {
+        User FindByMatricula(string matricula);
+    }
+}

@@ -1,0 +1,7 @@
+namespace DomainModel.Launcher.Gip
+{
+    public interface IUserGipExternoRepository
+    {
+        UserGipExterno FindByMatricula(string matricula);
+    }
+}

@@ -1,0 +1,8 @@
+namespace DomainModel.Launcher.Session
+{
+    public interface ISessionAppRepository
+    {
+        void Save(SessionApp sessionApp);
+        void Update(SessionApp sessionApp);
+    }
+}

@@ -1,0 +1,7 @@
+namespace DomainModel.Launcher.VersionModel
+{
+    public interface IVersionLauncherRepository
+    {
+        VersionLauncher GetLastVersion();
+    }
+}

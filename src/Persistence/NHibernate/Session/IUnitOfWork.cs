@@ -1,0 +1,9 @@
+namespace Persistence.NHibernate.Session
+{
+    public interface IUnitOfWork
+    {
+        void BeginTransaction();
+        void CommitTransaction();
+        void RollbackTransaction();
+    }
+}
