@@ -29,7 +29,7 @@ namespace AutomatizacoesLauncher
             {
                 return ConfigurationManager.AppSettings.AllKeys.Any(x => x == "RootPath")
                     ? ConfigurationManager.AppSettings["RootPath"].ToString()
-                    : Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                    : Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
             }
         }
 

@@ -229,10 +229,10 @@ namespace AutomatizacoesLauncher.Models
 
             foreach (var file in files)
             {
-                string arquivoAntigoPath = Path.Combine(Program.RootFolder, file);
+                string arquivoAntigoPath = Path.Combine(Program.RootFolder, app.Local, file);
                 string arquivoNovoPath = Path.Combine(tempFolder, file);
 
-                if (!IsInsideFolder(Program.RootFolder, arquivoAntigoPath) || !IsInsideFolder(tempFolder, arquivoNovoPath))
+                if (!IsInsideFolder(Path.Combine(Program.RootFolder, app.Local), arquivoAntigoPath) || !IsInsideFolder(tempFolder, arquivoNovoPath))
                 {
                     Console.WriteLine("[ARQUIVO]: " + file + "Mensagem: Caminho inválido!");
                     countFile++;
