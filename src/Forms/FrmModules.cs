@@ -37,6 +37,7 @@ namespace AutomatizacoesLauncher.Forms
         private readonly SessionControl _sessionControl;
         private readonly IUnitOfWork _unitOfWork;
         private VersionControl _versionControl;
+        private bool _closing;
 
         public FrmModules()
         {
@@ -171,6 +172,11 @@ namespace AutomatizacoesLauncher.Forms
         /// </summary>
         private void FrmModules_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises FormClosing on this form again (under Mono from inside
+            // itself, without end): the first reason is the one saved.
+            if (_closing) return;
+            _closing = true;
+
             int switchExpr = 0;
             switch (e.CloseReason)
             {
