@@ -74,11 +74,8 @@ namespace AutomatizacoesLauncher.Tests
         [Fact]
         public void Modules_InstallsAPublishedModule_ShowsAnUnknownBuildRed_RemovesADeletedModule()
         {
-            var matricula = NewName();
-            var user = NewUser(matricula);
-            var published = NewApp(user);
             var date = new DateTime(2019, 5, 6, 7, 8, 9);
-            Publish(published.Id, "1.0.0.0", date, Zip("1.0.0.0", published.Name + ".exe"), published.Name + ".exe");
+            var (matricula, user, published) = NewUserWithModule(date);
 
             // Build 2.0.0.0 is installed, only 1.0.0.0 is published, and its zip cannot be downloaded
             var unknown = NewApp(user);
