@@ -14,7 +14,12 @@ if [ -n "$missing" ]; then
     apt-get install -y -q $missing
 fi
 
-service postgresql start
+# Start PostgreSQL unless it answers; with no answer on its socket, lock files there are left from a stopped machine.
+status=0; pg_isready -q || status=$?
+if [ $status != 0 ]; then
+    [ $status != 2 ] || rm -f /var/run/postgresql/.s.PGSQL.*
+    service postgresql start
+fi
 
 pg() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtAc "$1"; }
 if [ -z "$(pg "select 1 from pg_database where datname = 'automatizacoes'")" ]; then
