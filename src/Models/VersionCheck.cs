@@ -39,7 +39,10 @@ namespace AutomatizacoesLauncher.Models
                     Directory.CreateDirectory(path);
                     UpdateApp(app, lastVersion);
                 }
-                catch { }
+                catch
+                {
+                    Error = true;
+                }
             }
             else
             {
@@ -74,10 +77,10 @@ namespace AutomatizacoesLauncher.Models
         /// <returns></returns>
         public static Version GetUpdaterVersion()
         {
-            if (!File.Exists(_rootFolder + "AutoUpdater.exe"))
+            if (!File.Exists(Path.Combine(_rootFolder, "AutoUpdater.exe")))
                 return null;
 
-            var updateVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(new[] { _rootFolder + "AutoUpdater.exe" }));
+            var updateVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(_rootFolder, "AutoUpdater.exe"));
 
             return new Version(updateVersionInfo.FileVersion);
         }
@@ -160,11 +163,12 @@ namespace AutomatizacoesLauncher.Models
         /// Check if the app is running and ask to close it
         /// </summary>
         /// <param name="app"></param>
-        static void CheckProcesses(App app)
+        /// <returns>false when the user keeps it running</returns>
+        static bool CheckProcesses(App app)
         {
             if (!ProcessRunning(app.Process))
             {
-                return;
+                return true;
             }
                 
             else
@@ -181,11 +185,14 @@ namespace AutomatizacoesLauncher.Models
                         try
                         {
                             process.Kill();
+                            process.WaitForExit();
                             process.Close();
                         }
                         catch { }
                     }
                 }
+
+                return Msg == DialogResult.Yes;
             }
         }
 
@@ -201,7 +208,8 @@ namespace AutomatizacoesLauncher.Models
             if (files == null)
                 return;
 
-            CheckProcesses(app);
+            if (!CheckProcesses(app))
+                return;
 
             string version = lastVersion.Version;
 
@@ -356,10 +364,10 @@ namespace AutomatizacoesLauncher.Models
         /// <returns></returns>
         static Version GetActualVersion(App app)
         {
-            if (!File.Exists(_rootFolder + app.Local + app.Executable))
+            if (!File.Exists(Path.Combine(_rootFolder, app.Local, app.Executable)))
                 return null;
 
-            var updateVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(new[] { _rootFolder + app.Local, app.Executable }));
+            var updateVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(_rootFolder, app.Local, app.Executable));
 
             return new Version(updateVersionInfo.FileVersion);
         }

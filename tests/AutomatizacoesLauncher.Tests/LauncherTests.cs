@@ -3,7 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using ApplicationService.Launcher.WinApi;
 using AutomatizacoesLauncher.Forms;
+using AutomatizacoesLauncher.Models;
 using DomainModel.Launcher.Acesso;
+using DomainModel.Launcher.VersionModel;
 using Xunit;
 using static AutomatizacoesLauncher.Tests.Launcher;
 
@@ -104,6 +106,14 @@ namespace AutomatizacoesLauncher.Tests
                 Assert.False(Directory.Exists(Path.Combine(Root, deleted.Name)));
                 modules.Close();
             });
+
+            // A first install whose release is no zip sets Error
+            var broken = Path.Combine(Path.GetTempPath(), NewName() + ".zip");
+            File.WriteAllText(broken, "");
+            VersionCheck.Error = false;
+            VersionCheck.CheckApp(new App { Local = NewName() + "/", Process = NewName(), Executable = "Quebrado.exe" },
+                                  new VersionControl { Version = "1.0.0.0", Link = new Uri(broken).AbsoluteUri, Files = "Quebrado.exe" });
+            Assert.True(VersionCheck.Error);
         }
 
         [Fact]
@@ -118,6 +128,18 @@ namespace AutomatizacoesLauncher.Tests
                 Assert.Equal("1.0.0.0", FileVersionInfo.GetVersionInfo(exe).FileVersion);
 
                 Publish(app.Id, "2.0.0.0", DateTime.Now, Zip("2.0.0.0", app.Name + ".exe"), app.Name + ".exe");
+
+                // While a process of the module runs, the user is asked to close it; without a yes it is not updated
+                var running = Path.Combine(Root, app.Name, app.Name);
+                File.Copy("/bin/sleep", running);
+                using (var process = Process.Start(running, "60"))
+                {
+                    Assert.Equal(new[] { "Automatizações Update" }, AnswerMessageBoxes(() => Call(modules, "timerUpdate_Tick", modules, EventArgs.Empty)));
+                    Assert.Equal("1.0.0.0", FileVersionInfo.GetVersionInfo(exe).FileVersion);
+                    process.Kill();
+                    process.WaitForExit();
+                }
+
                 Call(modules, "timerUpdate_Tick", modules, EventArgs.Empty);
 
                 Assert.Equal("2.0.0.0", FileVersionInfo.GetVersionInfo(exe).FileVersion);
