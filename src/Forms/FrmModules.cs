@@ -652,6 +652,7 @@ namespace AutomatizacoesLauncher.Forms
             if (_user.Apps.Count == 1)
             {
                 Application.Exit();
+                return;
             }
 
             Invoke(new MethodInvoker(delegate
@@ -673,8 +674,8 @@ namespace AutomatizacoesLauncher.Forms
             // Tools whose launch version is dated before 2018-07-23 take the session key as
             // "--data:<key>"; later ones take "/data:<key>". The date comes from the version row
             // of the installed executable, so the installed file, not the newest release, picks
-            // the format.
-            if (_versionControl.Date < new DateTime(2018, 7, 23))
+            // the format. An installed build with no version row takes the later format.
+            if (_versionControl != null && _versionControl.Date < new DateTime(2018, 7, 23))
                 _processControl.StartProcess("--data:" + _key);
             else
                 _processControl.StartProcess("/data:" + _key);

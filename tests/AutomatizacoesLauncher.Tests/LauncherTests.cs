@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ApplicationService.Launcher.WinApi;
 using AutomatizacoesLauncher.Forms;
 using AutomatizacoesLauncher.Models;
@@ -190,6 +192,30 @@ namespace AutomatizacoesLauncher.Tests
                 }
                 modules.Close();
             });
+
+            // A user with no modules of their own has the AutoUpdater started at once, here at a build
+            // that has no release row, as its newest release cannot be downloaded; when it ends, the
+            // launcher exits
+            var single = NewName();
+            var singleUser = NewUser(single);
+            File.Copy(Path.Combine(Releases, "2.0.0.0", "Module.exe"), Root + "AutoUpdater.exe", true);
+            Publish(20, "3.0.0.0", DateTime.Now.AddDays(1), new Uri(Path.Combine(Path.GetTempPath(), NewName() + ".zip")).AbsoluteUri, "AutoUpdater.exe");
+            try
+            {
+                InScope(() =>
+                {
+                    Login(single, "senha");
+                    var modules = Application.OpenForms.OfType<FrmModules>().Last();
+                    Pump(() => modules.IsDisposed);
+                    Assert.Equal("/data:" + Program.Container.GetInstance<FrmLogin>().Key, File.ReadAllText(Root + "AutoUpdater.log").Trim());
+                });
+                Assert.Equal(0, Scalar("select exit_code from session_app where app_id = 20 and session_control_id in (select id from session_control where user_id = @p0)", singleUser));
+            }
+            finally
+            {
+                Exec("delete from version_control where app_id = 20 and version = '3.0.0.0'");
+                File.Delete(Root + "AutoUpdater.log");
+            }
         }
 
         [Fact]
