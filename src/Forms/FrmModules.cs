@@ -177,37 +177,37 @@ namespace AutomatizacoesLauncher.Forms
             if (_closing) return;
             _closing = true;
 
-            int switchExpr = 0;
+            int closeReason = 0;
             switch (e.CloseReason)
             {
                 case CloseReason.None:
-                    switchExpr = 0;
+                    closeReason = 0;
                     break;
                 case CloseReason.WindowsShutDown:
-                    switchExpr = 1;
+                    closeReason = 1;
                     break;
                 case CloseReason.MdiFormClosing:
-                    switchExpr = 2;
+                    closeReason = 2;
                     break;
                 case CloseReason.UserClosing:
-                    switchExpr = 3;
+                    closeReason = 3;
                     break;
                 case CloseReason.TaskManagerClosing:
-                    switchExpr = 4;
+                    closeReason = 4;
                     break;
                 case CloseReason.FormOwnerClosing:
-                    switchExpr = 5;
+                    closeReason = 5;
                     break;
                 case CloseReason.ApplicationExitCall:
-                    switchExpr = 6;
+                    closeReason = 6;
                     break;
 
                 default:
-                    switchExpr = 99;
+                    closeReason = 99;
                     break;
             }
 
-            _sessionControl.Close(switchExpr);
+            _sessionControl.Close(closeReason);
 
             // A failed save is rolled back and swallowed, so closing always goes on to
             // Application.Exit even when the session record could not be written.
