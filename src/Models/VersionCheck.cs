@@ -152,7 +152,6 @@ namespace AutomatizacoesLauncher.Models
             Process[] processes = Process.GetProcessesByName(processName);
             for (int i = 0; i < processes.Length; i++)
             {
-                Process p = processes[i];
                 return true;
             }
 
@@ -173,12 +172,12 @@ namespace AutomatizacoesLauncher.Models
                 
             else
             {
-                DialogResult Msg = RadMessageBox.Show("Foi encontrada uma nova versão para o módulo: " + app.Name + Environment.NewLine +
+                DialogResult answer = RadMessageBox.Show("Foi encontrada uma nova versão para o módulo: " + app.Name + Environment.NewLine +
                                    "Para atualizar é necessário encerrar a aplicação!" + Environment.NewLine +
                                    "Deseja prosseguir?", "Automatizações Update", MessageBoxButtons.YesNo, RadMessageIcon.Question);
 
 
-                if (Msg == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     foreach (var process in Process.GetProcessesByName(app.Process))
                     {
@@ -192,7 +191,7 @@ namespace AutomatizacoesLauncher.Models
                     }
                 }
 
-                return Msg == DialogResult.Yes;
+                return answer == DialogResult.Yes;
             }
         }
 
@@ -282,7 +281,7 @@ namespace AutomatizacoesLauncher.Models
         /// <param name="lastVersion"></param>
         static void CheckFilesStructure(App app, VersionControl lastVersion)
         {
-            bool aupdate = false;
+            bool update = false;
 
             var files = lastVersion.GetFiles();
 
@@ -308,10 +307,10 @@ namespace AutomatizacoesLauncher.Models
 
                 }
                 else
-                    aupdate = true;
+                    update = true;
             }
 
-            if (aupdate)
+            if (update)
             {
                 UpdateApp(app, lastVersion);
             }
