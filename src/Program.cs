@@ -28,7 +28,7 @@ namespace AutomatizacoesLauncher
             get
             {
                 return ConfigurationManager.AppSettings.AllKeys.Any(x => x == "RootPath")
-                    ? ConfigurationManager.AppSettings["RootPath"].ToString()
+                    ? ConfigurationManager.AppSettings["RootPath"]
                     : Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
             }
         }
